@@ -21,7 +21,7 @@ public sealed class ResultForm : Form {
 	private KryptonWrapLabel krypLabelSummary4;
 	private KryptonWrapLabel krypLabelSummary5;
 	private LinkLabel linkLabelTroubleshooting;
-	private ActionButton2 pictureBoxPurchaseLifetime;
+	private ActionButton pictureBoxPurchaseLifetime;
 	private ConfirmButton pictureBoxPurchase;
 	private KryptonWrapLabel krypLabelSummary;
 	private ResultForm.ResultAction supportOption;
@@ -86,7 +86,7 @@ public sealed class ResultForm : Form {
 		this.linkLabelTroubleshooting = new System.Windows.Forms.LinkLabel();
 		this.krypLabelSummary5 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		this.pictureBoxPurchase = new ConfirmButton();
-		this.pictureBoxPurchaseLifetime = new ActionButton2();
+		this.pictureBoxPurchaseLifetime = new ActionButton();
 		((System.ComponentModel.ISupportInitialize)(this.pictureBoxSupport)).BeginInit();
 		this.SuspendLayout();
 		// 

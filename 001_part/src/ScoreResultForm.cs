@@ -245,13 +245,13 @@ public sealed class ScoreResultForm : Form
         this.webButton.Name = ResourceStrings.vl(521850462);
         this.webButton.Size = new System.Drawing.Size(130, 30);
         this.webButton.TabIndex = 64;
-        this.webButton.uk(new System.EventHandler(WebButton_Click));
+        this.webButton.AddClickHandler(new System.EventHandler(WebButton_Click));
         this.dismissButton.Font = new System.Drawing.Font(ResourceStrings.vl(521853328), 11f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 238);
         this.dismissButton.Location = new System.Drawing.Point(160, 239);
         this.dismissButton.Name = ResourceStrings.vl(521850447);
         this.dismissButton.Size = new System.Drawing.Size(130, 30);
         this.dismissButton.TabIndex = 63;
-        this.dismissButton.ol(new System.EventHandler(DismissButton_Click));
+        this.dismissButton.AddClickHandler(new System.EventHandler(DismissButton_Click));
         base.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
         base.AutoScaleMode = AutoScaleMode.Font;
         this.BackgroundImage = ImageResources.amy();
