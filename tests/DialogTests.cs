@@ -26,18 +26,21 @@ public class DialogTests
         Raise(form, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, (int)x, (int)y, 0));
     }
 
-    // Shows the form modally, as the example does, and acts once it is on screen. A form that the
-    // action left open is closed afterwards, so a failing test ends instead of hanging.
-    private static void ShowAndDo(Form form, Action act)
+    // Shows the form modally, as the example does, and acts once it is on screen; true when the
+    // action closed the form. A form that the action left open is closed afterwards, so a failing
+    // test ends instead of hanging.
+    private static bool ShowAndDo(Form form, Action act)
     {
-        bool closed = false;
+        bool closed = false, closedByAct = false;
         form.FormClosed += (s, e) => closed = true;
         form.Shown += (s, e) =>
         {
             act();
+            closedByAct = closed;
             if (!closed) form.Close();
         };
         form.ShowDialog();
+        return closedByAct;
     }
 
     [Fact]
@@ -45,7 +48,7 @@ public class DialogTests
     {
         using (var form = new ResultForm(45))
         {
-            ShowAndDo(form, () =>
+            Assert.True(ShowAndDo(form, () =>
             {
                 Assert.Equal("45", Field<Label>(form, "krypLabelSupportDayCount").Text);
                 Assert.Equal(Color.Orange, Field<Label>(form, "krypLabelSupportDayCount").ForeColor);
@@ -53,7 +56,7 @@ public class DialogTests
                 Assert.Equal("Thank you for using Fast Fix.", Field<Label>(form, "krypLabelSummary").Text);
                 Assert.Equal("Monthly support", Field<ConfirmButton>(form, "pictureBoxPurchase").Text);
                 Field<ConfirmButton>(form, "pictureBoxPurchase").PerformClick();
-            });
+            }));
             Assert.Equal(ResultForm.ResultAction.ButtonPurchaseMonthly, form.GetResult());
         }
     }
@@ -63,14 +66,14 @@ public class DialogTests
     {
         using (var form = new ScoreResultForm(30, true, "http://127.0.0.1:9/score-page"))
         {
-            ShowAndDo(form, () =>
+            Assert.True(ShowAndDo(form, () =>
             {
                 Assert.Equal("30", Field<Label>(form, "scoreLabel").Text);
                 Assert.Equal(Color.Orange, Field<Label>(form, "scoreLabel").ForeColor);
                 Assert.Equal("Fair", Field<Label>(form, "statusLabel").Text);
                 Assert.Equal("Fast Fix result", Field<Label>(form, "titleLabel").Text);
                 Field<ConfirmButton>(form, "webButton").PerformClick();
-            });
+            }));
             Assert.True(form.IsWebOpened());
             Assert.False(form.IsDismissed());
         }
@@ -109,25 +112,22 @@ public class DialogTests
     }
 
     [Theory]
-    [InlineData("pictureBoxPurchaseLifetime", ResultForm.ResultAction.ButtonPurchaseLifetime)]
-    [InlineData("linkLabelTroubleshooting", ResultForm.ResultAction.ButtonTroubleshooting)]
-    [InlineData(null, ResultForm.ResultAction.ButtonCloseX)]
-    public void SupportDaysDialogReportsEachWayOut(string control, ResultForm.ResultAction expected)
+    [InlineData(false, ResultForm.ResultAction.ButtonPurchaseLifetime)]
+    [InlineData(true, ResultForm.ResultAction.ButtonTroubleshooting)]
+    public void SupportDaysDialogReportsTheLifetimeButtonAndTheLink(bool link, ResultForm.ResultAction expected)
     {
         using (var form = new ResultForm(10))
         {
-            ShowAndDo(form, () =>
+            Assert.True(ShowAndDo(form, () =>
             {
-                if (control == null)
-                    LeftClickAt(form, form.Width * 461f / 480, form.Height * 18f / 378);
-                else if (control == "linkLabelTroubleshooting")
+                if (link)
                 {
-                    var link = Field<LinkLabel>(form, control);
-                    Raise(link, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(link.Links[0]));
+                    var troubleshooting = Field<LinkLabel>(form, "linkLabelTroubleshooting");
+                    Raise(troubleshooting, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(troubleshooting.Links[0]));
                 }
                 else
-                    Field<ActionButton>(form, control).PerformClick();
-            });
+                    Field<ActionButton>(form, "pictureBoxPurchaseLifetime").PerformClick();
+            }));
             Assert.Equal(expected, form.GetResult());
         }
     }
@@ -137,16 +137,13 @@ public class DialogTests
     {
         using (var form = new ScoreResultForm(5, true, "http://127.0.0.1:9/"))
         {
-            ShowAndDo(form, () => Field<ActionButton>(form, "dismissButton").PerformClick());
+            Assert.True(ShowAndDo(form, () => Field<ActionButton>(form, "dismissButton").PerformClick()));
             Assert.True(form.IsDismissed());
             Assert.False(form.IsWebOpened());
         }
         using (var form = new ScoreResultForm(5, true, "http://127.0.0.1:9/"))
         {
-            bool closedByCorner = false;
-            form.FormClosed += (s, e) => closedByCorner = true;
-            ShowAndDo(form, () => LeftClickAt(form, form.Width * 461f / 480, form.Height * 18f / 360));
-            Assert.True(closedByCorner);
+            Assert.True(ShowAndDo(form, () => LeftClickAt(form, form.Width * 461f / 480, form.Height * 18f / 360)));
             Assert.False(form.IsDismissed());
             Assert.False(form.IsWebOpened());
         }
@@ -169,7 +166,7 @@ public class DialogTests
         {
             bool closed = false;
             form.FormClosed += (s, e) => closed = true;
-            ShowAndDo(form, () =>
+            Assert.True(ShowAndDo(form, () =>
             {
                 float rx = form.Width / 480f, ry = form.Height / 378f;
                 LeftClickAt(form, 451 * rx, 18 * ry);
@@ -177,8 +174,7 @@ public class DialogTests
                 Raise(form, "OnMouseClick", new MouseEventArgs(MouseButtons.Right, 1, (int)(461 * rx), (int)(18 * ry), 0));
                 Assert.False(closed);
                 LeftClickAt(form, 461 * rx, 18 * ry);
-                Assert.True(closed);
-            });
+            }));
             Assert.Equal(ResultForm.ResultAction.ButtonCloseX, form.GetResult());
         }
     }
