@@ -130,11 +130,10 @@ namespace bo {
             Stream postStream = null;
             string result;
             try {
-              postStream = request.GetRequestStream();
-              postStream.Write(bytes, 0, bytes.Length);
+              using ( postStream = request.GetRequestStream() ) {
+                postStream.Write(bytes, 0, bytes.Length);
+              }
               using ( var response = request.GetResponse() ) {
-                // This reassigns postStream to the response stream, so the request stream is never
-                // closed here.
                 using ( Stream responseStream = postStream = response.GetResponseStream() ) {
                   using ( var reader = new StreamReader(responseStream) ) {
                     result = reader.ReadToEnd();
