@@ -3,7 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
-using Logging;
 using Xunit;
 
 // The dialogs share one X display, and the Logger's files are shared too: one test at a time.
@@ -78,7 +77,7 @@ public class DialogTests
             Assert.False(form.IsDismissed());
         }
         // Mono never hands a URL to a browser: the failure is logged with the URL.
-        Assert.Contains("http://127.0.0.1:9/score-page", File.ReadAllText(Logger.DocumentsFolder + "\\logerror.txt"));
+        Assert.Contains("http://127.0.0.1:9/score-page", File.ReadAllText(LoggerTests.ErrorLogPath));
     }
 
     [Theory]

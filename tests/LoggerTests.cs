@@ -6,7 +6,7 @@ using Xunit;
 // Run with HOME at a fresh folder (the README's test command): DocumentsFolder lies under it.
 public class LoggerTests
 {
-    private static string ErrorLogPath
+    internal static string ErrorLogPath
     {
         get { return Logger.DocumentsFolder + "\\logerror.txt"; }
     }
