@@ -1,6 +1,5 @@
 // Stand-in for the program's own string hiding (ResourceStrings.Decode and vl). It decodes
-// nothing: each id comes back as its decimal digits, which are also the keys that
-// 001_part/src/StringResources.resx holds.
+// nothing: each id comes back as its decimal digits, the keys that StringResources.resx holds.
 internal static class ResourceStrings
 {
     public static string Decode(int id)
