@@ -21,14 +21,14 @@ public sealed class ResultForm : Form {
 	private KryptonWrapLabel krypLabelSummary4;
 	private KryptonWrapLabel krypLabelSummary5;
 	private LinkLabel linkLabelTroubleshooting;
-	private ActionButton pictureBoxPurchaseLifetime;
-	private ConfirmButton pictureBoxPurchase;
+	private ActionButton buttonPurchaseLifetime;
+	private ConfirmButton buttonPurchaseMonthly;
 	private KryptonWrapLabel krypLabelSummary;
-	private ResultForm.ResultAction supportOption;
+	private ResultAction supportOption;
 	public ResultForm(int SupportDayCount) {
 		InitializeComponent();
-		pictureBoxPurchase.Text = StringResources.GetLocalizedString148();
-		pictureBoxPurchaseLifetime.Text = StringResources.GetLocalizedString199();
+		buttonPurchaseMonthly.Text = StringResources.GetLocalizedString148();
+		buttonPurchaseLifetime.Text = StringResources.GetLocalizedString199();
 		krypLabelSummaryTitle.Text = StringResources.GetLocalizedString074();
 		linkLabelTroubleshooting.Text = StringResources.GetLocalizedString144();
 		krypLabelSupportDayCount.Text = SupportDayCount.ToString();
@@ -85,8 +85,8 @@ public sealed class ResultForm : Form {
 		this.krypLabelSummary = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
 		this.linkLabelTroubleshooting = new System.Windows.Forms.LinkLabel();
 		this.krypLabelSummary5 = new ComponentFactory.Krypton.Toolkit.KryptonWrapLabel();
-		this.pictureBoxPurchase = new ConfirmButton();
-		this.pictureBoxPurchaseLifetime = new ActionButton();
+		this.buttonPurchaseMonthly = new ConfirmButton();
+		this.buttonPurchaseLifetime = new ActionButton();
 		((System.ComponentModel.ISupportInitialize)(this.pictureBoxSupport)).BeginInit();
 		this.SuspendLayout();
 		// 
@@ -118,7 +118,7 @@ public sealed class ResultForm : Form {
 		// pictureBoxSupport
 		// 
 		this.pictureBoxSupport.BackColor = System.Drawing.Color.Transparent;
-		this.pictureBoxSupport.Image = (System.Drawing.Image)ImageResources.Support1();
+		this.pictureBoxSupport.Image = ImageResources.Support1();
 		this.pictureBoxSupport.Location = new System.Drawing.Point(5, 242);
 		this.pictureBoxSupport.Name = "pictureBoxSupport";
 		this.pictureBoxSupport.Size = new System.Drawing.Size(139, 33);
@@ -244,33 +244,33 @@ public sealed class ResultForm : Form {
 		this.krypLabelSummary5.Text = "Get Lifetime Support for <Software> anytime for one payment of $59.99";
 		this.krypLabelSummary5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
 		// 
-		// pictureBoxPurchase
+		// buttonPurchaseMonthly
 		// 
-		this.pictureBoxPurchase.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this.pictureBoxPurchase.Location = new System.Drawing.Point(249, 226);
-		this.pictureBoxPurchase.Name = "pictureBoxPurchase";
-		this.pictureBoxPurchase.Size = new System.Drawing.Size(150, 34);
-		this.pictureBoxPurchase.TabIndex = 105;
-		this.pictureBoxPurchase.AddClickHandler(new System.EventHandler(this.pictureBoxPurchase_Click));
+		this.buttonPurchaseMonthly.Font = new System.Drawing.Font("Verdana", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.buttonPurchaseMonthly.Location = new System.Drawing.Point(249, 226);
+		this.buttonPurchaseMonthly.Name = "buttonPurchaseMonthly";
+		this.buttonPurchaseMonthly.Size = new System.Drawing.Size(150, 34);
+		this.buttonPurchaseMonthly.TabIndex = 105;
+		this.buttonPurchaseMonthly.AddClickHandler(new System.EventHandler(this.buttonPurchaseMonthly_Click));
 		// 
-		// pictureBoxPurchaseLifetime
+		// buttonPurchaseLifetime
 		// 
-		this.pictureBoxPurchaseLifetime.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-		this.pictureBoxPurchaseLifetime.Location = new System.Drawing.Point(249, 84);
-		this.pictureBoxPurchaseLifetime.Name = "pictureBoxPurchaseLifetime";
-		this.pictureBoxPurchaseLifetime.Size = new System.Drawing.Size(150, 34);
-		this.pictureBoxPurchaseLifetime.TabIndex = 103;
-		this.pictureBoxPurchaseLifetime.AddClickHandler(new System.EventHandler(this.pictureBoxPurchaseLifetime_Click));
+		this.buttonPurchaseLifetime.Font = new System.Drawing.Font("Verdana", 11F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+		this.buttonPurchaseLifetime.Location = new System.Drawing.Point(249, 84);
+		this.buttonPurchaseLifetime.Name = "buttonPurchaseLifetime";
+		this.buttonPurchaseLifetime.Size = new System.Drawing.Size(150, 34);
+		this.buttonPurchaseLifetime.TabIndex = 103;
+		this.buttonPurchaseLifetime.AddClickHandler(new System.EventHandler(this.buttonPurchaseLifetime_Click));
 		// 
 		// ResultForm
 		// 
 		this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 		this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-		this.BackgroundImage = (System.Drawing.Image)ImageResources.SupportShow();
+		this.BackgroundImage = ImageResources.SupportShow();
 		this.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
 		this.ClientSize = new System.Drawing.Size(500, 414);
-		this.Controls.Add(this.pictureBoxPurchase);
-		this.Controls.Add(this.pictureBoxPurchaseLifetime);
+		this.Controls.Add(this.buttonPurchaseMonthly);
+		this.Controls.Add(this.buttonPurchaseLifetime);
 		this.Controls.Add(this.linkLabelTroubleshooting);
 		this.Controls.Add(this.krypLabelSummary5);
 		this.Controls.Add(this.krypLabelSummary);
@@ -320,16 +320,16 @@ public sealed class ResultForm : Form {
 	private void SetSupportImage(int SupportSelection) {
 		switch (SupportSelection) {
 			case 0:
-				pictureBoxSupport.Image = (Image)ImageResources.Support1();
+				pictureBoxSupport.Image = ImageResources.Support1();
 				break;
 			case 1:
-				pictureBoxSupport.Image = (Image)ImageResources.Support2();
+				pictureBoxSupport.Image = ImageResources.Support2();
 				break;
 			case 2:
-				pictureBoxSupport.Image = (Image)ImageResources.Support3();
+				pictureBoxSupport.Image = ImageResources.Support3();
 				break;
 			case 3:
-				pictureBoxSupport.Image = (Image)ImageResources.Support4();
+				pictureBoxSupport.Image = ImageResources.Support4();
 				break;
 		}
 	}
@@ -337,10 +337,10 @@ public sealed class ResultForm : Form {
 	/// If the form closes without any of the handlers below running, this returns
 	/// ButtonPurchaseLifetime, the enum's default value.
 	/// </summary>
-	public ResultForm.ResultAction GetResult() {
+	public ResultAction GetResult() {
 		return supportOption;
 	}
-	private void SetSupportOption(ResultForm.ResultAction supportOption) {
+	private void SetSupportOption(ResultAction supportOption) {
 		this.supportOption = supportOption;
 	}
 
@@ -350,24 +350,24 @@ public sealed class ResultForm : Form {
 		// labelSetup's RelativeX and RelativeY so the box follows the actual form size.
 		if (e.Button == MouseButtons.Left && e.Y > labelSetup.RelativeY * 10 && e.Y < labelSetup.RelativeY * 26 &&
 			e.X > labelSetup.RelativeX * 452 && e.X < labelSetup.RelativeX * 470) {
-			SupportBoxClicked(ResultForm.ResultAction.ButtonCloseX);
+			SupportBoxClicked(ResultAction.ButtonCloseX);
 		}
 	}
 
 	private void ResultFormLoad(object sender, EventArgs e) {
 		// Australian users get their own background image, and every control is moved to fit it.
 		if (Common.MyCultureInfo() == "en-AU") {
-			this.BackgroundImage = (Image)ImageResources.SupportShow_AUS();
+			this.BackgroundImage = ImageResources.SupportShow_AUS();
 			krypLabelSummary.Location = new Point(162, 164);
 			krypLabelSummary.Size = new Size(284, 44);
-			pictureBoxPurchase.Location = new Point(229, 211);
+			buttonPurchaseMonthly.Location = new Point(229, 211);
 			krypLabelSummary5.Location = new Point(142, 256);
 			krypLabelSummary5.Size = new Size(324, 35);
 			linkLabelTroubleshooting.Location = new Point(142, 295);
 			linkLabelTroubleshooting.Size = new Size(324, 17);
 			krypLabelSummary4.Location = new Point(142, 136);
 			krypLabelSummary4.Size = new Size(324, 25);
-			pictureBoxPurchaseLifetime.Location = new Point(229, 83);
+			buttonPurchaseLifetime.Location = new Point(229, 83);
 			krypLabelSummary1.Location = new Point(20, 41);
 			krypLabelSummary1.Size = new Size(426, 30);
 			krypLabelSupportIntro.Location = new Point(32, 23);
@@ -390,25 +390,25 @@ public sealed class ResultForm : Form {
 			// = 160.
 			krypLabelSupportIntro.Location = new Point(ClientSize.Width / 2 - krypLabelSupportIntro.Size.Width / 2, krypLabelSupportIntro.Location.Y);
 		} else {
-			this.BackgroundImage = (Image)ImageResources.SupportShow();
+			this.BackgroundImage = ImageResources.SupportShow();
 		}
 		// The form always takes the size of the chosen background image.
 		this.Size = this.BackgroundImage.Size;
 	}
-	private void pictureBoxPurchaseLifetime_Click(object sender, EventArgs e) {
-		SupportBoxClicked(ResultForm.ResultAction.ButtonPurchaseLifetime);
+	private void buttonPurchaseLifetime_Click(object sender, EventArgs e) {
+		SupportBoxClicked(ResultAction.ButtonPurchaseLifetime);
 	}
-	private void pictureBoxPurchase_Click(object sender, EventArgs e) {
-		SupportBoxClicked(ResultForm.ResultAction.ButtonPurchaseMonthly);
+	private void buttonPurchaseMonthly_Click(object sender, EventArgs e) {
+		SupportBoxClicked(ResultAction.ButtonPurchaseMonthly);
 	}
 	private void linkLabelTroubleshooting_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e) {
-		SupportBoxClicked(ResultForm.ResultAction.ButtonTroubleshooting);
+		SupportBoxClicked(ResultAction.ButtonTroubleshooting);
 	}
 
 	/// <summary>
 	/// The choice is stored before Close so it is already set when the caller reads GetResult.
 	/// </summary>
-	private void SupportBoxClicked(ResultForm.ResultAction supportOption) {
+	private void SupportBoxClicked(ResultAction supportOption) {
 		SetSupportOption(supportOption);
 		this.Close();
 	}

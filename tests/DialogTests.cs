@@ -53,8 +53,8 @@ public class DialogTests
                 Assert.Equal(Color.Orange, Field<Label>(form, "krypLabelSupportDayCount").ForeColor);
                 Assert.Equal("Fair", Field<Label>(form, "krypLabelSummaryDays").Text);
                 Assert.Equal("Thank you for using Fast Fix.", Field<Label>(form, "krypLabelSummary").Text);
-                Assert.Equal("Monthly support", Field<ConfirmButton>(form, "pictureBoxPurchase").Text);
-                Field<ConfirmButton>(form, "pictureBoxPurchase").PerformClick();
+                Assert.Equal("Monthly support", Field<ConfirmButton>(form, "buttonPurchaseMonthly").Text);
+                Field<ConfirmButton>(form, "buttonPurchaseMonthly").PerformClick();
             }));
             Assert.Equal(ResultForm.ResultAction.ButtonPurchaseMonthly, form.GetResult());
         }
@@ -125,7 +125,7 @@ public class DialogTests
                     Raise(troubleshooting, "OnLinkClicked", new LinkLabelLinkClickedEventArgs(troubleshooting.Links[0]));
                 }
                 else
-                    Field<ActionButton>(form, "pictureBoxPurchaseLifetime").PerformClick();
+                    Field<ActionButton>(form, "buttonPurchaseLifetime").PerformClick();
             }));
             Assert.Equal(expected, form.GetResult());
         }
