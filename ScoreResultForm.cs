@@ -365,8 +365,7 @@ public sealed class ScoreResultForm : Form
     /// </summary>
     private void SetLevelImage(int level)
     {
-        int value = level;
-        switch (value)
+        switch (level)
         {
             default:
                 return;
@@ -428,11 +427,8 @@ public sealed class ScoreResultForm : Form
         LabelSetup layout = new LabelSetup(base.Size, new System.Drawing.Size(480, 360));
         if (e.Button == MouseButtons.Left)
         {
-            float num = layout.RelativeY * 26f;
-            float num2 = layout.RelativeY * 10f;
-            float num3 = layout.RelativeX * 470f;
-            float num4 = layout.RelativeX * 452f;
-            if ((float)e.Y > num2 && (float)e.Y < num && (float)e.X > num4 && (float)e.X < num3)
+            if (e.Y > layout.RelativeY * 10f && e.Y < layout.RelativeY * 26f &&
+                e.X > layout.RelativeX * 452f && e.X < layout.RelativeX * 470f)
             {
                 base.Close();
                 // A corner close leaves both dismissed and webOpened false, which lets the caller
