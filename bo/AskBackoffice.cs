@@ -1,11 +1,9 @@
 using Helper;
 using System;
 using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
 using System.Text;
-using System.Threading;
 namespace bo {
     public class LabelConfig {
         public string Locale;
@@ -64,47 +62,46 @@ namespace bo {
     public class Backoffice {
         public Backoffice() {
             string lang = Common.MyCultureInfo();
-            RemotePage = string.Format(Common.BackofficeLink, new object[0]);
+            RemotePage = string.Format(Common.BackofficeLink);
             PostData = string.Format("all=1&newdesign=1&labelid={0}", Setup.LabelSetup.LabelId);
             if (lang != null) {
                 PostData += string.Format("&lang={0}", lang);
             }
         }
         public LabelConfig RemoteConfig() {
-            string r = Request() ?? DefaultConfigString();
-            string del = r;
+            string reply = Request() ?? DefaultConfigString();
 
             // An empty reply, including the empty default used when both requests fail, splits
             // into one empty field, so only Buylink is set (to "") and every other field keeps its
             // default.
-            string[] dat = del.Split(new string[] { "__del__" }, StringSplitOptions.None);
+            string[] fields = reply.Split(new string[] { "__del__" }, StringSplitOptions.None);
 
             var lc = new LabelConfig();
 
             // Fields are matched by position in the "__del__"-separated reply, not by name.
             // Positions 6 to 11 and 14 are never read, and anything past 22 is ignored.
-            for (int i = 0; i < dat.Length; i++) {
-                string d = dat[i];
+            for (int i = 0; i < fields.Length; i++) {
+                string field = fields[i];
                 
-                if (i == 0) lc.Buylink = d;
-                else if (i == 1) lc.Aboutus = d;
-                else if (i == 2) lc.Support = d;
-                else if (i == 3) lc.Linkafterinstall = d;
-                else if (i == 4) lc.Linkafteruninstall = d;
-                else if (i == 5) lc.Buyrenew = d;
+                if (i == 0) lc.Buylink = field;
+                else if (i == 1) lc.Aboutus = field;
+                else if (i == 2) lc.Support = field;
+                else if (i == 3) lc.Linkafterinstall = field;
+                else if (i == 4) lc.Linkafteruninstall = field;
+                else if (i == 5) lc.Buyrenew = field;
 
-                else if (i == 16) lc.Bannerhometrial = d;
-                else if (i == 17) lc.Bannerhomelinktrial = d;
-                else if (i == 18) lc.Bannerhomepremium = d;
-                else if (i == 19) lc.Bannerhomelinkpremium = d;
-                else if (i == 20) lc.Bannerfix = d;
-                else if (i == 21) lc.Bannerlinkfix = d;
+                else if (i == 16) lc.Bannerhometrial = field;
+                else if (i == 17) lc.Bannerhomelinktrial = field;
+                else if (i == 18) lc.Bannerhomepremium = field;
+                else if (i == 19) lc.Bannerhomelinkpremium = field;
+                else if (i == 20) lc.Bannerfix = field;
+                else if (i == 21) lc.Bannerlinkfix = field;
 
-                else if (i == 12) lc.SplashTimeStr(d);
-                else if (i == 13) lc.ShowSplashStr(d);
-                else if (i == 15) lc.ForceUpdate = lc.ToBool(d);
+                else if (i == 12) lc.SplashTimeStr(field);
+                else if (i == 13) lc.ShowSplashStr(field);
+                else if (i == 15) lc.ForceUpdate = lc.ToBool(field);
 
-                else if (i == 22) lc.PhoneNum = d;
+                else if (i == 22) lc.PhoneNum = field;
             }
 
             // This makes PhoneNum "" rather than null when the reply has fewer than 23 fields.
@@ -127,14 +124,13 @@ namespace bo {
             request.Timeout = 10000;
             request.ContentType = "application/x-www-form-urlencoded";
             request.ContentLength = bytes.Length;
-            Stream postStream = null;
             string result;
             try {
-              using ( postStream = request.GetRequestStream() ) {
+              using ( Stream postStream = request.GetRequestStream() ) {
                 postStream.Write(bytes, 0, bytes.Length);
               }
               using ( var response = request.GetResponse() ) {
-                using ( Stream responseStream = postStream = response.GetResponseStream() ) {
+                using ( Stream responseStream = response.GetResponseStream() ) {
                   using ( var reader = new StreamReader(responseStream) ) {
                     result = reader.ReadToEnd();
                   }
