@@ -120,7 +120,7 @@ namespace Logging
         {
             if (String.IsNullOrEmpty(baseKeyOrFile))
                 return;
-            using (StreamWriter swLog = new StreamWriter(String.Format("{0}", RecordCleaningPath), true))
+            using (StreamWriter swLog = new StreamWriter(RecordCleaningPath, true))
             {
                 StringBuilder sb = new StringBuilder();
                 sb.Append(String.Format("{0}_{1}_{2}", DateTime.Now.Day, DateTime.Now.Month, DateTime.Now.Year));
