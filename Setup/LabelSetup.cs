@@ -22,8 +22,7 @@ namespace Setup
 
             if (originalSize.HasValue)
             {
-                var size = originalSize.Value;
-                _originalSizeX = size.Width;
+                _originalSizeX = originalSize.Value.Width;
                 _originalSizeY = originalSize.Value.Height;
             }
             else
